@@ -1,0 +1,14 @@
+using System;
+using System.Text.Json.Serialization;
+
+namespace Abstractions.Integrations.Domeneshop
+{
+	public record DynDnsRespose(
+		bool Success)
+	{
+		/// <summary>
+		/// Not positional: set after construction and left out of deconstruction.
+		/// </summary>
+		public Exception Error { get; set; }
+	}
+}
