@@ -1,0 +1,17 @@
+namespace Abstractions.Integrations.Domeneshop
+{
+	public enum DnsRecordType
+	{
+		A,
+		AAAA,
+		CNAME,
+		ANAME,
+		TLSA,
+		MX,
+		SRV,
+		DS,
+		CAA,
+		NS,
+		TXT
+	}
+}

@@ -1,0 +1,10 @@
+namespace Abstractions.Integrations.Domeneshop
+{
+	public enum DomainStatus
+	{
+		Active,
+		Expired,
+		Deactivated,
+		PendingDeleteRestorable
+	}
+}
