@@ -58,7 +58,7 @@ namespace Abstractions.Integrations.Domeneshop
 			=> obj is DnsRecord other && Equals(other);
 
 		public bool Equals(DnsRecord other)
-			=> GetHashCode().Equals(other?.GetHashCode());
+			=> other is not null && Type == other.Type && Host == other.Host;
 
 		public static bool operator ==(DnsRecord a, DnsRecord b)
 		{
