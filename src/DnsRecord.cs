@@ -46,7 +46,7 @@ namespace Abstractions.Integrations.Domeneshop
 			{
 				// Zero and negative multiples such as -120 also pass; 90 throws.
 				if (value % 60 != 0)
-					throw new ArgumentOutOfRangeException("value", $"Time to live must be divisible by 60, that is to say a value of whole minutes represented as seconds");
+					throw new ArgumentOutOfRangeException(nameof(value), "Time to live must be divisible by 60, that is to say a value of whole minutes represented as seconds");
 				ttl = value;
 			}
 		}
